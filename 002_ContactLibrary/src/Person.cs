@@ -26,8 +26,8 @@ namespace ContactLibrary {
        [NotMapped]
 	   [DisplayName("Persos full name")]
 	   public string FirstLastName { get {
-		   // A null name becomes empty, leaving a stray space, e.g. "Ann " with no last name.
-		   return FirstName + " " + LastName;
+		   // A missing name leaves no stray space, e.g. "Ann" with no last name.
+		   return (FirstName + " " + LastName).Trim();
 	   }
 	   
 	   }
@@ -35,7 +35,7 @@ namespace ContactLibrary {
 	                [NotMapped]
 	                [DisplayName("Persos full name")]
 	   				public string LastFirstName { get {
-		   return LastName + " " + FirstName;
+		   return (LastName + " " + FirstName).Trim();
 	   } }
 
     }

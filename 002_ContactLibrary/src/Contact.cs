@@ -1,0 +1,9 @@
+namespace ContactLibrary {
+    public class Contact {
+        public int ContactID { get; set; }
+
+        public string ContactValue { get; set; }
+
+        public virtual ContactType ContactType { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ContactLibrary {
+    public class ContactType {
+        public int ContactTypeID { get; set; }
+
+        public string ContactTypeValue { get; set; }
+    }
+}

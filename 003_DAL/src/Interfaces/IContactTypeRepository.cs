@@ -1,0 +1,8 @@
+using ContactLibrary;
+
+namespace DAL.Interfaces
+{
+    public interface IContactTypeRepository : IEFRepository<ContactType>
+    {
+    }
+}
