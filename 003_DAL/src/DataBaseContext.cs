@@ -9,7 +9,7 @@ namespace DAL
 {
     /// <summary>
     /// The contacts database: the SQLite file contacts.db in the working directory, standing in
-    /// for SQL Server. SQLite's EF6 provider creates no tables, so the context creates those missing.
+    /// for SQL Server. SQLite's EF6 provider creates no tables: DataBaseInitializer does.
     /// </summary>
     [DbConfigurationType(typeof(DataBaseConfiguration))]
     public class DataBaseContext : DbContext, IDbContext
@@ -17,11 +17,6 @@ namespace DAL
         public DataBaseContext()
             : base(new SQLiteConnection("Data Source=contacts.db"), true)
         {
-            Database.ExecuteSqlCommand(
-                "CREATE TABLE IF NOT EXISTS People (PersonID INTEGER PRIMARY KEY, FirstName TEXT, LastName TEXT);" +
-                "CREATE TABLE IF NOT EXISTS ContactTypes (ContactTypeID INTEGER PRIMARY KEY, ContactTypeValue TEXT);" +
-                "CREATE TABLE IF NOT EXISTS Contacts (ContactID INTEGER PRIMARY KEY, ContactValue TEXT," +
-                " Person_PersonID INTEGER REFERENCES People, ContactType_ContactTypeID INTEGER REFERENCES ContactTypes);");
         }
 
         public DbSet<Person> People { get; set; }
@@ -29,6 +24,21 @@ namespace DAL
         public DbSet<Contact> Contacts { get; set; }
 
         public DbSet<ContactType> ContactTypes { get; set; }
+    }
+
+    /// <summary>
+    /// Creates the missing tables, once a process, as EF runs an initializer.
+    /// </summary>
+    public class DataBaseInitializer : IDatabaseInitializer<DataBaseContext>
+    {
+        public void InitializeDatabase(DataBaseContext context)
+        {
+            context.Database.ExecuteSqlCommand(
+                "CREATE TABLE IF NOT EXISTS People (PersonID INTEGER PRIMARY KEY, FirstName TEXT, LastName TEXT);" +
+                "CREATE TABLE IF NOT EXISTS ContactTypes (ContactTypeID INTEGER PRIMARY KEY, ContactTypeValue TEXT);" +
+                "CREATE TABLE IF NOT EXISTS Contacts (ContactID INTEGER PRIMARY KEY, ContactValue TEXT," +
+                " Person_PersonID INTEGER REFERENCES People, ContactType_ContactTypeID INTEGER REFERENCES ContactTypes);");
+        }
     }
 
     /// <summary>
@@ -41,7 +51,7 @@ namespace DAL
             SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
             SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
             SetProviderServices("System.Data.SQLite", (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
-            SetDatabaseInitializer<DataBaseContext>(null);
+            SetDatabaseInitializer(new DataBaseInitializer());
         }
     }
 }
